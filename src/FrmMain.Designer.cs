@@ -2,6 +2,24 @@ namespace LADataEditor
 {
     public partial class FrmMain
     {
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -153,6 +171,7 @@ namespace LADataEditor
             this.radioButton1 = new System.Windows.Forms.RadioButton();
             this.radioButton2 = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.imageListTab = new System.Windows.Forms.ImageList(this.components);
             this.tabControlModeSetting.SuspendLayout();
             this.tabPageProductCommon.SuspendLayout();
             this.tabPageSignalMode.SuspendLayout();
@@ -185,6 +204,7 @@ namespace LADataEditor
             this.tabControlModeSetting.Controls.Add(this.tabPageProductCommon);
             this.tabControlModeSetting.Controls.Add(this.tabPageSignalMode);
             this.tabControlModeSetting.Controls.Add(this.tabPageSmartMode);
+            this.tabControlModeSetting.ImageList = this.imageListTab;
             this.tabControlModeSetting.Multiline = true;
             this.tabControlModeSetting.Name = "tabControlModeSetting";
             this.tabControlModeSetting.SelectedIndex = 0;
@@ -1398,6 +1418,12 @@ namespace LADataEditor
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.TabStop = false;
             // 
+            // imageListTab
+            // 
+            this.imageListTab.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imageListTab.ImageSize = new System.Drawing.Size(16, 16);
+            this.imageListTab.TransparentColor = System.Drawing.Color.Transparent;
+            // 
             // FrmMain
             // 
             resources.ApplyResources(this, "$this");
@@ -1463,5 +1489,148 @@ namespace LADataEditor
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.TabControl tabControlModeSetting;
+        private System.Windows.Forms.TabPage tabPageProductCommon;
+        private System.Windows.Forms.ComboBox comboSmartMode;
+        private System.Windows.Forms.ComboBox comboStepCount;
+        private System.Windows.Forms.Label lbSmartMode;
+        private System.Windows.Forms.Label lbStepCount;
+        private System.Windows.Forms.TabPage tabPageSignalMode;
+        private System.Windows.Forms.Label lbSignalModeStep1;
+        private System.Windows.Forms.Label lbSignalModeStep2;
+        private System.Windows.Forms.Label lbSignalModeStep3;
+        private System.Windows.Forms.Label lbSignalModeStep4;
+        private System.Windows.Forms.Label lbSignalModeStep5;
+        private System.Windows.Forms.ComboBox comboSignalModeFlashRate;
+        private System.Windows.Forms.ComboBox comboSignalModeBuzzerNo;
+        private System.Windows.Forms.Label lbSignalModeFlashRate;
+        private System.Windows.Forms.Label lbSignalModeBuzzerNo;
+        private System.Windows.Forms.TabPage tabPageSmartMode;
+        private System.Windows.Forms.GroupBox groupPreviewProduct;
+        private System.Windows.Forms.Button btnPPOtherInput;
+        private System.Windows.Forms.Button btnPPClearInput;
+        private System.Windows.Forms.Button btnPPPlayback;
+        private System.Windows.Forms.GroupBox groupPatternEditor;
+        private System.Windows.Forms.Label lbColorPaletteStatus;
+        private System.Windows.Forms.PictureBox picColorPalette;
+        private System.Windows.Forms.Button btnColorPalette;
+        private System.Windows.Forms.DataGridView dataGridStopPattern;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnStop;
+        private System.Windows.Forms.DataGridView dataGridPattern;
+        private System.Windows.Forms.DataGridViewTextBoxColumn columnPattrrn;
+        private System.Windows.Forms.GroupBox groupSinePattern;
+        private System.Windows.Forms.PictureBox picSineColorPalette;
+        private System.Windows.Forms.Button btnSineColorPalette;
+        private System.Windows.Forms.Button btnGenerateSineData;
+        private System.Windows.Forms.GroupBox groupBox8;
+        private System.Windows.Forms.RadioButton radioCycleSpeedFast;
+        private System.Windows.Forms.RadioButton radioCycleSpeedSlow;
+        private System.Windows.Forms.Label lbSineColorPalette;
+        private System.Windows.Forms.Label lbColorPalette;
+        private System.Windows.Forms.GroupBox groupPreview;
+        private System.Windows.Forms.Label lbPatternNo;
+        private System.Windows.Forms.Label lbSmartModeBuzzerNo;
+        private System.Windows.Forms.Label lbSmartModeStep5;
+        private System.Windows.Forms.Label lbSmartModeStep4;
+        private System.Windows.Forms.Label lbSmartModeBuzzer;
+        private System.Windows.Forms.Label lbSmartModeStep3;
+        private System.Windows.Forms.Label lbSmartModeStep2;
+        private System.Windows.Forms.Label lbSmartModeStep1;
+        private System.Windows.Forms.PictureBox picSmartModeBuzzer;
+        private System.Windows.Forms.Button btnPreviwOtherInput;
+        private System.Windows.Forms.Button btnPreviwClearInput;
+        private System.Windows.Forms.Button btnPreviwPause;
+        private System.Windows.Forms.Button btnPreviwStop;
+        private System.Windows.Forms.Button btnPreviwSkip;
+        private System.Windows.Forms.Button btnPreviwPlayback;
+        private System.Windows.Forms.Button btnNextPattern;
+        private System.Windows.Forms.Button btnBackPattern;
+        private System.Windows.Forms.Label lbPatternNoText;
+        private System.Windows.Forms.GroupBox groupPreviewSetting;
+        private System.Windows.Forms.ComboBox comboInterval;
+        private System.Windows.Forms.Label labelInterval;
+        private System.Windows.Forms.Label lbSmartModeName;
+        private System.Windows.Forms.GroupBox groupSetting;
+        private System.Windows.Forms.GroupBox groupLightRepeatSetting;
+        private System.Windows.Forms.ComboBox comboLightRepeatSetting;
+        private System.Windows.Forms.GroupBox groupStopPattern;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox comboStopPattern;
+        private System.Windows.Forms.GroupBox groupTimeSpanSettiing;
+        private System.Windows.Forms.RadioButton radio1sSecond;
+        private System.Windows.Forms.RadioButton radio100msSecond;
+        private System.Windows.Forms.CheckBox chkUseBligthtnessRedution;
+        private System.Windows.Forms.Button btnSmartModeGPaste;
+        private System.Windows.Forms.Button btnSmartModeGNew;
+        private System.Windows.Forms.Button btnSmartModeGCopy;
+        private System.Windows.Forms.ComboBox comboSmartModeGroupNo;
+        private System.Windows.Forms.Label labelSmartModeGroupNo;
+        private System.Windows.Forms.Label lbLAModel;
+        private System.Windows.Forms.Label lbLAVersion;
+        private System.Windows.Forms.PictureBox picAlrevan;
+        private System.Windows.Forms.Button btnSendtoProduct;
+        private System.Windows.Forms.Button btnReceivefromProduct;
+        private System.Windows.Forms.ProgressBar progressBarStatus;
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFile;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemCreateNewData;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemRead;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSave;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemImport;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemExport;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem groupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyGrpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteGrpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem patternToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyPtnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cutPtnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pastePtnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem insertPtnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem insertCopyPtnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deletePtnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemCommunication;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSendtoProduct;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemReceivefromProduct;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemLanguage;
+        private System.Windows.Forms.ToolStripMenuItem englishToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem japaneseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deutschToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frenchToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem litalianoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ไทยToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem taiwaneseToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 中文簡体字SimplifiedToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem koreanToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelp;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemHelpView;
+        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
+        private System.Windows.Forms.Timer timerLowScan;
+        private System.Windows.Forms.Timer timerSelectGrid;
+        private System.Windows.Forms.Timer timerSimScan;
+        private System.Windows.Forms.Label progressStatusLabel;
+        private System.Windows.Forms.Label versionNoLabel;
+        private System.Windows.Forms.Label modelNameLabel;
+        private System.Windows.Forms.ToolStrip toolStrip;
+        private System.Windows.Forms.ToolStripButton toolStripButton_New;
+        private System.Windows.Forms.ToolStripButton toolStripButton_Open;
+        private System.Windows.Forms.ToolStripButton toolStripButton_Save;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton toolStripButton_Inport;
+        private System.Windows.Forms.ToolStripButton toolStripButton_Export;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripButton toolStripButton_PtnCopy;
+        private System.Windows.Forms.ToolStripButton toolStripButton_PtnCut;
+        private System.Windows.Forms.ToolStripButton toolStripButton_PtnPaste;
+        private System.Windows.Forms.ToolStripButton toolStripButton_PtnInsrt;
+        private System.Windows.Forms.ToolStripButton toolStripButton_PtnCpyInsrt;
+        private System.Windows.Forms.ToolStripButton toolStripButton_PtnDel;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.RadioButton radioButton1;
+        private System.Windows.Forms.RadioButton radioButton2;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.ImageList imageListTab;
     }
 }

@@ -1014,11 +1014,10 @@ namespace LADataEditor
 
 				//カラーパターンの指定サイズから目標光らせ色を退避
 				Color targetColor = currentSineColorTable[index + 1].ProductColor;
-				int stepcnt = 5;
-				// The top maxStepCount steps get the target colour, counted down from step 5, and
-				// the steps below are blanked. With maxStepCount 2, steps 5 and 4 are lit and
-				// steps 3 to 1 are blank. With 0, all five steps are blank. Values above 5 have no
-				// step to fill, and 7 or more drives stepcnt to -1 and throws
+				int stepcnt = maxStepCount;
+				// Steps maxStepCount down to 1 get the target colour and the steps above stay
+				// blank. With maxStepCount 2, steps 2 and 1 are lit and steps 5 to 3 are blank.
+				// With 0, all five steps are blank. Values above 5 throw
 				// IndexOutOfRangeException.
 				for (int setEvacuateBuffIdx = maxStepCount; setEvacuateBuffIdx >= 1; setEvacuateBuffIdx--)
 				{
