@@ -1204,14 +1204,14 @@ namespace LADataEditor
             // 
             resources.ApplyResources(this.中文簡体字SimplifiedToolStripMenuItem, "中文簡体字SimplifiedToolStripMenuItem");
             this.中文簡体字SimplifiedToolStripMenuItem.Name = "中文簡体字SimplifiedToolStripMenuItem";
-            this.中文簡体字SimplifiedToolStripMenuItem.Tag = "ko-KR";
+            this.中文簡体字SimplifiedToolStripMenuItem.Tag = "zh-CN";
             this.中文簡体字SimplifiedToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItemLanguageSubItem_Click);
             // 
             // koreanToolStripMenuItem
             // 
             resources.ApplyResources(this.koreanToolStripMenuItem, "koreanToolStripMenuItem");
             this.koreanToolStripMenuItem.Name = "koreanToolStripMenuItem";
-            this.koreanToolStripMenuItem.Tag = "zh-CN";
+            this.koreanToolStripMenuItem.Tag = "ko-KR";
             this.koreanToolStripMenuItem.Click += new System.EventHandler(this.toolStripMenuItemLanguageSubItem_Click);
             // 
             // toolStripMenuItemHelp

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
+using LADataEditor.Data;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -30,13 +31,21 @@ namespace LADataEditor.Tests
 
         public static object Call(object target, string name, params object[] args)
         {
+            return CallGeneric(null, target, name, args);
+        }
+
+        /// <summary>
+        /// 型引数 typeArgument で呼ぶ（ジェネリックでないメソッドは null）
+        /// </summary>
+        public static object CallGeneric(Type typeArgument, object target, string name, params object[] args)
+        {
             try
             {
                 foreach (MethodInfo method in target.GetType().GetMethods(Flags))
                 {
                     if ((method.Name == name) && (method.GetParameters().Length == args.Length))
                     {
-                        return method.Invoke(target, args);
+                        return (typeArgument == null ? method : method.MakeGenericMethod(typeArgument)).Invoke(target, args);
                     }
                 }
             }
@@ -45,6 +54,25 @@ namespace LADataEditor.Tests
                 throw ex.InnerException;
             }
             throw new MissingMethodException(name);
+        }
+
+        public static DataGridView PatternGrid(FrmMain form)
+        {
+            return Get<DataGridView>(form, "dataGridPattern");
+        }
+
+        /// <summary>
+        /// 塗る色を選んで、パターングリッドのセルをクリックする
+        /// </summary>
+        public static void PaintCell(FrmMain form, int col, int row, int colorID)
+        {
+            Call(form, "setPaletteColor", colorID);
+            Call(form, "dataGridPattern_CellClick", PatternGrid(form), new DataGridViewCellEventArgs(col, row));
+        }
+
+        public static SettingData Data(FrmMain form)
+        {
+            return Get<SettingData>(form, "settingData");
         }
 
         /// <summary>
