@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -273,14 +274,16 @@ namespace LADataEditor
         }
 
         /// <summary>
-        /// 今の言語の項目にチェックを付ける
+        /// 今の言語の項目にチェックを付ける（どの項目でもなければ、表示に使われる英語）
         /// </summary>
         private void toolStripMenuItemLanguage_Paint(object sender, PaintEventArgs e)
         {
             string language = string.IsNullOrEmpty(appSettings.Language) ? Thread.CurrentThread.CurrentUICulture.Name : appSettings.Language;
-            foreach (ToolStripItem item in toolStripMenuItemLanguage.DropDownItems)
+            ToolStripItem[] items = toolStripMenuItemLanguage.DropDownItems.Cast<ToolStripItem>().ToArray();
+            ToolStripItem current = items.FirstOrDefault(item => (string)item.Tag == language) ?? englishToolStripMenuItem;
+            foreach (ToolStripItem item in items)
             {
-                ((ToolStripMenuItem)item).Checked = ((string)item.Tag == language);
+                ((ToolStripMenuItem)item).Checked = (item == current);
             }
         }
         #endregion

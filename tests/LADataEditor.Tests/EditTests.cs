@@ -221,6 +221,9 @@ namespace LADataEditor.Tests
                 FormAccess.Call(form, "pasteGrpToolStripMenuItem_Click", null, null);
                 Assert.Equal(Green, step5(form, 1, 0));
                 Assert.NotSame(FormAccess.Data(form).Mode2Data.DataList[0], FormAccess.Data(form).Mode2Data.DataList[1]);
+                FormAccess.Call(form, "btnSmartModeGNew_Click", null, null);
+                Assert.True(FormAccess.Data(form).Mode2Data.DataList[1].Patterns[0].IsDark);
+                Assert.Equal(Green, step5(form, 0, 0));
                 // 別のタイプには貼り付けない
                 FormAccess.Get<ComboBox>(form, "comboSmartMode").SelectedIndex = 2;
                 FormAccess.Call(form, "groupToolStripMenuItem_Paint", null, null);
@@ -255,6 +258,18 @@ namespace LADataEditor.Tests
                 Assert.Equal(16, group.DataList.FindAll(item => item.DataUse).Count);
                 Assert.Equal(Constants.SineCurveCycle.Slow, group.SineCurveCycle);
                 Assert.Equal(2, group.DataList[0].LightTimeNum_val);
+            }
+        }
+
+        [Fact]
+        public void PaletteChooserSetsThePaintingColour()
+        {
+            using (FrmMain form = FormAccess.OpenMain())
+            using (DialogWatcher watcher = new DialogWatcher(dialog => ((Button)dialog.Controls["btnColor5"]).PerformClick()))
+            {
+                FormAccess.Call(form, "btnColorPalette_Click", null, null);
+                Assert.Equal(5, FormAccess.Get<PictureBox>(form, "picColorPalette").Tag);
+                Assert.Equal(Color.FromArgb(0, 255, 255).ToArgb(), FormAccess.Get<PictureBox>(form, "picColorPalette").BackColor.ToArgb());
             }
         }
 
