@@ -119,10 +119,10 @@ namespace LADataEditor
             comboSignalModeFlashRate.SelectedIndex = settingData.SignalModeData.FlashRate_val;
             comboSignalModeBuzzerNo.SelectedIndex = settingData.SignalModeData.Buzzer_val;
             Label[] signalSteps = { lbSignalModeStep1, lbSignalModeStep2, lbSignalModeStep3, lbSignalModeStep4, lbSignalModeStep5 };
+            ColorInfoTable palette = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.Normal);
             for (int stepNo = 1; stepNo <= 5; stepNo++)
             {
                 Color color = settingData.SignalModeData.GetStepColor(stepNo);
-                ColorInfoTable palette = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.Normal);
                 int colorID = palette.GetColorID(color.R, color.G, color.B);
                 signalSteps[stepNo - 1].BackColor = (colorID < 0) ? ColorInfo.CreateDisplayColor(color.R, color.G, color.B) : palette[colorID].DisplayColor;
                 signalSteps[stepNo - 1].Visible = (stepNo <= settingData.StepCount);

@@ -35,11 +35,6 @@ namespace LADataEditor.Data
 
         public string Message { get; private set; }
 
-        public bool IsOK
-        {
-            get { return ErrorCode == Code.OK; }
-        }
-
         public Result(Code errorCode, int detailCode, int detailCode2 = 0)
         {
             ErrorCode = errorCode;
