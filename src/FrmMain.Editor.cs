@@ -118,7 +118,7 @@ namespace LADataEditor
             comboSmartMode.SelectedIndex = settingData.Mode2Data.Mode2Type - 1;
             comboSignalModeFlashRate.SelectedIndex = settingData.SignalModeData.FlashRate_val;
             comboSignalModeBuzzerNo.SelectedIndex = settingData.SignalModeData.Buzzer_val;
-            Label[] signalSteps = { lbSignalModeStep1, lbSignalModeStep2, lbSignalModeStep3, lbSignalModeStep4, lbSignalModeStep5 };
+            Label[] signalSteps = getSignalModeStepLabels();
             ColorInfoTable palette = colorPaletteManager.GetPalette(ColorPaletteManager.PaletteType.Normal);
             for (int stepNo = 1; stepNo <= 5; stepNo++)
             {
@@ -306,15 +306,31 @@ namespace LADataEditor
             {
                 smartModeCycleDataIndex = 0;
             }
-            Label[] steps = { lbSmartModeStep1, lbSmartModeStep2, lbSmartModeStep3, lbSmartModeStep4, lbSmartModeStep5 };
+            Label[] steps = getPreviewLampLabels();
             for (int stepNo = 1; stepNo <= 5; stepNo++)
             {
                 steps[stepNo - 1].BackColor = dataGridPattern[smartModeCycleDataIndex, getStepRowIndex(stepNo)].Style.BackColor;
                 steps[stepNo - 1].Visible = (stepNo <= settingData.StepCount);
             }
             string buzzer = (string)dataGridPattern[smartModeCycleDataIndex, (int)GridRowIndex.Buzzer].Value;
-            setPreviewBuzzer(Array.FindIndex(ConstantList.BuzzerList, item => item.Label == buzzer));
+            setPreviewBuzzer(ConstantList.IndexOf(ConstantList.BuzzerList, buzzer));
             lbPatternNo.Text = (smartModeCycleDataIndex + 1).ToString();
+        }
+
+        /// <summary>
+        /// 信号灯モードのステップ（添え字0がステップ１）
+        /// </summary>
+        private Label[] getSignalModeStepLabels()
+        {
+            return new[] { lbSignalModeStep1, lbSignalModeStep2, lbSignalModeStep3, lbSignalModeStep4, lbSignalModeStep5 };
+        }
+
+        /// <summary>
+        /// プレビューのランプ（添え字0がステップ１）
+        /// </summary>
+        private Label[] getPreviewLampLabels()
+        {
+            return new[] { lbSmartModeStep1, lbSmartModeStep2, lbSmartModeStep3, lbSmartModeStep4, lbSmartModeStep5 };
         }
 
         private void setPreviewBuzzer(int buzzerVal)
@@ -371,18 +387,18 @@ namespace LADataEditor
                     item.DataUse = (bool)cell.Value;
                     break;
                 case GridRowIndex.FlashRate:
-                    item.BlinkCycle_val = Array.FindIndex(ConstantList.BlinkingCycle2, x => x.Label == label);
+                    item.BlinkCycle_val = ConstantList.IndexOf(ConstantList.BlinkingCycle2, label);
                     item.BlinkCycle_label = label;
                     break;
                 case GridRowIndex.HoldTime:
                     item.LightTimeNum_val = int.Parse(label);
                     break;
                 case GridRowIndex.Buzzer:
-                    item.Buzzer_val = Array.FindIndex(ConstantList.BuzzerList, x => x.Label == label);
+                    item.Buzzer_val = ConstantList.IndexOf(ConstantList.BuzzerList, label);
                     item.Buzzer_label = label;
                     break;
                 case GridRowIndex.Addon:
-                    item.AddonPow_val = Array.FindIndex(ConstantList.LightingAddonPowerList, x => x.Label == label);
+                    item.AddonPow_val = ConstantList.IndexOf(ConstantList.LightingAddonPowerList, label);
                     item.AddonPow_label = label;
                     break;
                 default:
@@ -973,7 +989,7 @@ namespace LADataEditor
         /// </summary>
         private void setSignalModeStepColor(Label stepLabel, ColorInfo colorInfo)
         {
-            int stepNo = Array.IndexOf(new[] { lbSignalModeStep1, lbSignalModeStep2, lbSignalModeStep3, lbSignalModeStep4, lbSignalModeStep5 }, stepLabel) + 1;
+            int stepNo = Array.IndexOf(getSignalModeStepLabels(), stepLabel) + 1;
             settingData.SignalModeData.SetStepColor(stepNo, colorInfo.ProductColor);
             stepLabel.BackColor = colorInfo.DisplayColor;
         }

@@ -109,7 +109,7 @@ namespace LADataEditor
         {
             Mode2TypeItem item = simulationEngine.CurrentItem;
             bool isLampOn = simulationEngine.IsLampOn;
-            Label[] steps = { lbSmartModeStep1, lbSmartModeStep2, lbSmartModeStep3, lbSmartModeStep4, lbSmartModeStep5 };
+            Label[] steps = getPreviewLampLabels();
             for (int stepNo = 1; stepNo <= 5; stepNo++)
             {
                 steps[stepNo - 1].BackColor = isLampOn ? item.GetDisplayColor(stepNo) : ColorInfo.BlankColor;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -93,6 +94,14 @@ namespace LADataEditor.Utility
         public static string[] Labels(IEnumerable<Item> list)
         {
             return list.Select(item => item.Label).ToArray();
+        }
+
+        /// <summary>
+        /// 表示から設定値（添え字）を求める。一覧になければ-1。
+        /// </summary>
+        public static int IndexOf(Item[] list, string label)
+        {
+            return Array.FindIndex(list, item => item.Label == label);
         }
     }
 }
