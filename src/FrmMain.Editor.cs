@@ -89,8 +89,8 @@ namespace LADataEditor
             dataGridStopPattern.Columns.Clear();
 
             settingData = SettingData.CreateNew();
-            displaySettingData();
             initiaizeSmartColorData();
+            displaySettingData();
             initializePreview();
 
             setConnectionStatus(false);
@@ -167,6 +167,7 @@ namespace LADataEditor
             radio100msSecond.Checked = (group.LightTimeUnit_val != 1);
             chkUseBligthtnessRedution.Checked = group.UseReduceColorPalette;
             lbColorPaletteStatus.Text = group.UseReduceColorPalette ? Resources.App_PaletteReduce : Resources.App_PaletteNormal;
+            setPaletteColor((int)picColorPalette.Tag);
 
             displayPatterns(dataGridPattern, group.Patterns, "{0}");
             Mode2ItemType2 groupType2 = group as Mode2ItemType2;
@@ -244,7 +245,6 @@ namespace LADataEditor
                 {
                     DataGridViewCell cell = dgv[col, getStepRowIndex(stepNo)];
                     cell.Style.BackColor = item.GetDisplayColor(stepNo);
-                    cell.Style.SelectionBackColor = cell.Style.BackColor;
                     cell.Tag = item.GetStepColor(stepNo);
                 }
                 dgv[col, (int)GridRowIndex.FlashRate].Value = ConstantList.BlinkingCycle2[item.BlinkCycle_val].Label;
@@ -346,6 +346,9 @@ namespace LADataEditor
         /// </summary>
         private void updateSettingParameter()
         {
+            // 編集中のセル（Monoではチェックボックスも）の値を確定してから読む
+            dataGridPattern.EndEdit();
+            dataGridStopPattern.EndEdit();
             settingData.SignalModeData.FlashRate_val = Math.Max(comboSignalModeFlashRate.SelectedIndex, 0);
             settingData.SignalModeData.Buzzer_val = Math.Max(comboSignalModeBuzzerNo.SelectedIndex, 0);
 
@@ -478,7 +481,6 @@ namespace LADataEditor
             ColorInfo colorInfo = getCurrentPalette()[(int)picColorPalette.Tag];
             DataGridViewCell cell = dgv[e.ColumnIndex, e.RowIndex];
             cell.Style.BackColor = colorInfo.DisplayColor;
-            cell.Style.SelectionBackColor = colorInfo.DisplayColor;
             cell.Tag = colorInfo.ProductColor;
             updatePatternCell(dgv, getGridItem(dgv, e.ColumnIndex), e.ColumnIndex, e.RowIndex);
             setPreviewPicColor();
@@ -566,6 +568,8 @@ namespace LADataEditor
         /// </summary>
         private void gridMouseDown(DataGridView dgv, MouseEventArgs e)
         {
+            // Monoでは色選択ダイアログの後、クリックだけではグリッドにキー入力が届かない
+            dgv.Focus();
             selectedGridType = getGridType(dgv);
             DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
             if (hit.Type == DataGridViewHitTestType.ColumnHeader)
@@ -574,6 +578,7 @@ namespace LADataEditor
             }
             else if ((hit.Type == DataGridViewHitTestType.Cell) && (dgv.SelectionMode != DataGridViewSelectionMode.CellSelect))
             {
+                dgv.ClearSelection();
                 dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
                 dgv.CurrentCell = dgv[hit.ColumnIndex, hit.RowIndex];
             }
@@ -631,10 +636,15 @@ namespace LADataEditor
         }
 
         /// <summary>
-        /// コピー・切り取り元のセルに点滅する枠を描く
+        /// 色の行の選択色を合わせ、コピー・切り取り元のセルに点滅する枠を描く
         /// </summary>
         private void gridCellPainting(DataGridView dgv, DataGridViewCellPaintingEventArgs e)
         {
+            // 色の行は選択中も設定した色を見せる
+            if ((e.ColumnIndex >= 0) && (e.RowIndex >= (int)GridRowIndex.Light5) && (e.RowIndex <= (int)GridRowIndex.Light1))
+            {
+                e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
+            }
             if (!isSelectFrameOn || (editingGridType != getGridType(dgv)) || (e.RowIndex < 0) || (e.ColumnIndex < 0)
                 || ((selectState != SelectState.CellCopy) && (selectState != SelectState.CellCut))
                 || (selectGridCell.Count == 0)
@@ -807,6 +817,7 @@ namespace LADataEditor
             stopPreview();
             resetSelectState();
             settingData.Mode2Data.DataList[smartModeDataIndex] = copiedGroup.Clone();
+            detectGroupColor(settingData.Mode2Data.DataList[smartModeDataIndex]);
             displaySmartModeParameter();
         }
 
@@ -941,7 +952,6 @@ namespace LADataEditor
                 }
             }
             displaySmartModeParameter();
-            setPaletteColor((int)picColorPalette.Tag);
         }
 
         private void btnColorPaletteSine_Click(object sender, EventArgs e)

@@ -787,6 +787,8 @@ namespace LADataEditor
 			if (e.Control & (e.KeyCode == Keys.V))
 			{
 				//貼付け
+				// Monoではキー入力でセルの編集が始まるので、先に編集を終えてから貼り付ける
+				dgv.EndEdit();
 				if (selectState == FrmMain.SelectState.CellCopy || selectState == FrmMain.SelectState.CellCut )
 				{
 					pasteGridCel(dgv);

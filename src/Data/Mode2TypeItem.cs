@@ -70,9 +70,13 @@ namespace LADataEditor.Data
             displayColor[stepNo] = argb;
         }
 
+        /// <summary>
+        /// 表示色（色なしのステップは色なしの色）
+        /// </summary>
         public Color GetDisplayColor(int stepNo)
         {
-            return Color.FromArgb(displayColor[stepNo]);
+            Color color = GetStepColor(stepNo);
+            return ColorInfo.IsBlankColor(color.R, color.G, color.B) ? ColorInfo.BlankColor : Color.FromArgb(displayColor[stepNo]);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using LADataEditor.Data;
 using Xunit;
@@ -15,6 +16,15 @@ namespace LADataEditor.Tests
         private static void key(FrmMain form, DataGridView grid, Keys keys)
         {
             FormAccess.Call(form, "gridKeyDown", grid, new KeyEventArgs(keys));
+        }
+
+        /// <summary>
+        /// グリッドのセル（row -1 は列見出し）の中央でマウスを押す
+        /// </summary>
+        private static void mouseDown(FrmMain form, DataGridView grid, int col, int row)
+        {
+            Rectangle bounds = grid.GetCellDisplayRectangle(col, row, false);
+            FormAccess.Call(form, "dataGridPattern_MouseDown", grid, new MouseEventArgs(MouseButtons.Left, 1, bounds.X + (bounds.Width / 2), bounds.Y + (bounds.Height / 2), 0));
         }
 
         private static void selectColumn(FrmMain form, int col)
@@ -101,8 +111,15 @@ namespace LADataEditor.Tests
                 DataGridView grid = FormAccess.PatternGrid(form);
                 selectColumn(form, 0);
                 key(form, grid, Keys.Control | Keys.C);
-                setCurrent(form, 2, 1);
+                selectColumn(form, 2);
                 key(form, grid, Keys.Control | Keys.V);
+                // 選択中の貼り付け先の列も新しい色で見える
+                Rectangle bounds = grid.GetCellDisplayRectangle(2, 1, false);
+                using (Bitmap shown = new Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(shown, new Rectangle(Point.Empty, grid.Size));
+                    Assert.Equal(Red.ToArgb(), shown.GetPixel(bounds.X + (bounds.Width / 2), bounds.Y + (bounds.Height / 2)).ToArgb());
+                }
                 setCurrent(form, 3, 1);
                 key(form, grid, Keys.Control | Keys.V);
                 FormAccess.Call(form, "updateSettingParameter");
@@ -220,9 +237,11 @@ namespace LADataEditor.Tests
                 FormAccess.Get<ComboBox>(form, "comboSmartModeGroupNo").SelectedIndex = 1;
                 FormAccess.Call(form, "pasteGrpToolStripMenuItem_Click", null, null);
                 Assert.Equal(Green, step5(form, 1, 0));
+                Assert.Equal(Green.ToArgb(), FormAccess.PatternGrid(form)[0, 1].Style.BackColor.ToArgb());
                 Assert.NotSame(FormAccess.Data(form).Mode2Data.DataList[0], FormAccess.Data(form).Mode2Data.DataList[1]);
                 FormAccess.Call(form, "btnSmartModeGNew_Click", null, null);
                 Assert.True(FormAccess.Data(form).Mode2Data.DataList[1].Patterns[0].IsDark);
+                Assert.Equal(ColorInfo.BlankColor.ToArgb(), FormAccess.PatternGrid(form)[0, 1].Style.BackColor.ToArgb());
                 Assert.Equal(Green, step5(form, 0, 0));
                 // 別のタイプには貼り付けない
                 FormAccess.Get<ComboBox>(form, "comboSmartMode").SelectedIndex = 2;
@@ -283,6 +302,10 @@ namespace LADataEditor.Tests
                 Assert.Equal(Color.FromArgb(63, 0, 0), step5(form, 0, 0));
                 Assert.True(FormAccess.Data(form).Mode2Data.DataList[0].UseReduceColorPalette);
                 Assert.Equal(Color.FromArgb(127, 0, 0).ToArgb(), FormAccess.Get<PictureBox>(form, "picColorPalette").BackColor.ToArgb());
+                // 減色でないグループに切り換えると、塗る色も通常の色
+                FormAccess.Get<ComboBox>(form, "comboSmartModeGroupNo").SelectedIndex = 1;
+                Assert.Equal(Red.ToArgb(), FormAccess.Get<PictureBox>(form, "picColorPalette").BackColor.ToArgb());
+                FormAccess.Get<ComboBox>(form, "comboSmartModeGroupNo").SelectedIndex = 0;
                 FormAccess.Get<CheckBox>(form, "chkUseBligthtnessRedution").Checked = false;
                 Assert.Equal(Red, step5(form, 0, 0));
             }
@@ -339,6 +362,48 @@ namespace LADataEditor.Tests
                 Assert.Equal(Color.FromArgb(255, 0, 255).ToArgb(), signal.GetStepColor(3).ToArgb());
                 Assert.Equal(2, signal.FlashRate_val);
                 Assert.Equal(5, signal.Buzzer_val);
+            }
+        }
+
+        [Fact]
+        public void AnEditStillOpenInTheGridIsSaved()
+        {
+            using (FrmMain form = FormAccess.OpenMain())
+            {
+                DataGridView grid = FormAccess.PatternGrid(form);
+                // Use をクリックした直後（Monoではチェックボックスが編集中のまま）
+                setCurrent(form, 1, 0);
+                typeof(DataGridViewCell).GetMethod("OnContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                                        .Invoke(grid[1, 0], new object[] { new DataGridViewCellEventArgs(1, 0) });
+                Assert.Equal(true, FormAccess.Call(form, "checkSettingData", "Save"));
+                Assert.True(FormAccess.Data(form).Mode2Data.DataList[0].Patterns[1].DataUse);
+                Assert.Equal(true, grid[1, 0].Value);
+
+                setCurrent(form, 0, 9);
+                grid.BeginEdit(true);
+                ((ComboBox)grid.EditingControl).SelectedIndex = 1;
+                Assert.Equal(true, FormAccess.Call(form, "checkSettingData", "Save"));
+                Pattern(form, 0, item => Assert.Equal(1, item.AddonPow_val));
+            }
+        }
+
+        [Fact]
+        public void CellCutAfterAColumnClickPastesIntoAComboCellInEdit()
+        {
+            using (FrmMain form = FormAccess.OpenMain())
+            {
+                prepareColumns(form, 1, 2, 3);
+                DataGridView grid = FormAccess.PatternGrid(form);
+                grid[2, 6].Value = "2 Hz";
+                mouseDown(form, grid, 3, -1);
+                mouseDown(form, grid, 2, 6);
+                FormAccess.Call(form, "cutPtnToolStripMenuItem_Click", null, null);
+                // Monoでは Ctrl のキー入力で貼り付け先のセルの編集が始まる
+                setCurrent(form, 1, 6);
+                grid.BeginEdit(true);
+                key(form, grid, Keys.Control | Keys.V);
+                FormAccess.Call(form, "updateSettingParameter");
+                Pattern(form, 1, item => Assert.Equal(2, item.BlinkCycle_val));
             }
         }
 
