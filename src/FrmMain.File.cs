@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -292,14 +290,17 @@ namespace LADataEditor
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, HelpFileName);
+            string helpText;
             try
             {
-                Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+                helpText = File.ReadAllText(path);
             }
-            catch (Exception ex) when (ex is Win32Exception || ex is FileNotFoundException || ex is InvalidOperationException)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(Resources.MsgErr_5, Resources.MsgTitle_4, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
+            MessageBox.Show(helpText, Resources.MsgTitle_4, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)

@@ -174,15 +174,25 @@ namespace LADataEditor.Tests
         }
 
         [Fact]
-        public void AboutShowsNameAndVersionAndHelpFileIsShipped()
+        public void AboutShowsNameAndVersionAndHelpShowsTheHelpFile()
         {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LADataEditorHelp.txt");
             using (FrmMain form = FormAccess.OpenMain())
             using (DialogWatcher watcher = new DialogWatcher())
             {
                 FormAccess.Call(form, "aboutToolStripMenuItem_Click", null, null);
-                Assert.Equal(new[] { "LADataEditor\nVersion 1.0.0" }, watcher.Messages);
+                FormAccess.Call(form, "helpToolStripMenuItem1_Click", null, null);
+                File.Move(path, path + ".away");
+                try
+                {
+                    FormAccess.Call(form, "helpToolStripMenuItem1_Click", null, null);
+                }
+                finally
+                {
+                    File.Move(path + ".away", path);
+                }
+                Assert.Equal(new[] { "LADataEditor\nVersion 1.0.0", File.ReadAllText(path), "The help file could not be opened." }, watcher.Messages);
             }
-            Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LADataEditorHelp.txt")));
         }
     }
 }
