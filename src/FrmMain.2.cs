@@ -59,7 +59,9 @@ namespace LADataEditor
                     }
                     else
                     {
+                        // １パターンでも不同の場合は減色なしとして終了
                         isSameProductColor = false;
+                        break;
                     }
                 }
             }

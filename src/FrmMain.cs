@@ -33,11 +33,11 @@ namespace LADataEditor
 
 			//貼り付け先の列がビット有効化かどうかを確かめて、貼り付け可能かどうかを決める。
 			bool pasteColValid;			//有効ビットがTrueかFalseか。
-			// Row 0 of dataGridPattern holds the column's enable bit. The cast assumes that cell
+			// Row 0 of the target grid holds the column's enable bit. The cast assumes that cell
 			// always holds a bool.
-			pasteColValid = (bool)dataGridPattern[settingColDispIndex, 0].Value;
+			pasteColValid = (bool)dgv[settingColDispIndex, 0].Value;
 
-			if ((!pasteColValid) && (dataGridPattern.CurrentCell.RowIndex != 0))
+			if ((!pasteColValid) && (dgv.CurrentCell.RowIndex != 0))
 			{
 				//無効列かつ、貼り付け先が無効列へのペーストのとき。
 				//貼り付け不可。

@@ -177,6 +177,21 @@ namespace LADataEditor.Tests
                     Assert.Equal(ColorInfo.BlankColor, item.GetStepColor(1));
                     Assert.Equal(0, item.Buzzer_val);
                 });
+
+                // 停止パターンへの貼り付けは、パターングリッドでなく停止パターンの使用の行で決まる
+                DataGridView stop = FormAccess.Get<DataGridView>(form, "dataGridStopPattern");
+                stop[0, 0].Value = true;
+                stop[2, 0].Value = true;
+                FormAccess.Call(form, "setPaletteColor", 3);
+                FormAccess.Call(form, "dataGridStopPattern_CellClick", stop, new DataGridViewCellEventArgs(0, 1));
+                setCurrent(form, 2, 4);
+                stop.SelectionMode = DataGridViewSelectionMode.CellSelect;
+                stop.CurrentCell = stop[0, 1];
+                key(form, stop, Keys.Control | Keys.C);
+                stop.CurrentCell = stop[2, 1];
+                key(form, stop, Keys.Control | Keys.V);
+                FormAccess.Call(form, "updateSettingParameter");
+                Assert.Equal(Blue, ((Mode2ItemType2)FormAccess.Data(form).Mode2Data.DataList[0]).StopConditionData[2].GetStepColor(5));
             }
         }
 
@@ -271,6 +286,13 @@ namespace LADataEditor.Tests
                 FormAccess.Call(form, "detectColorInformation", group, 3);
                 Assert.Equal(Constants.SineCurveCycle.Fast, group.SineCurveCycle);
                 Assert.Equal(1, group.SineCurveColorID);
+                // 停止パターンは、色のあるものが全て減色のときだけ減色
+                group.StopConditionData[0].DataUse = true;
+                group.StopConditionData[0].SetStepColor(1, Red);
+                group.StopConditionData[1].DataUse = true;
+                group.StopConditionData[1].SetStepColor(1, Color.FromArgb(63, 0, 0));
+                FormAccess.Call(form, "detectColorInformation", group, 3);
+                Assert.False(group.UseReduceColorPalette);
 
                 FormAccess.Get<RadioButton>(form, "radioCycleSpeedSlow").Checked = true;
                 FormAccess.Call(form, "btnGenerateSineData_Click", null, null);
