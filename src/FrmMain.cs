@@ -37,7 +37,7 @@ namespace LADataEditor
 			// always holds a bool.
 			pasteColValid = (bool)dgv[settingColDispIndex, 0].Value;
 
-			if ((!pasteColValid) && (dgv.CurrentCell.RowIndex != 0))
+			if ((!pasteColValid) && (colorDataRowKind != 0))
 			{
 				//無効列かつ、貼り付け先が無効列へのペーストのとき。
 				//貼り付け不可。
